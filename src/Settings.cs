@@ -1,0 +1,7 @@
+namespace NationalInstruments.PackageManagement.UI
+{
+    public class Settings
+    {
+        public bool DisplayAdvancedDetails { get; set; }
+    }
+}
