@@ -47,11 +47,10 @@ namespace NationalInstruments.PackageManagement.UI
             {
                 bool shortCut = !_applicationContext.Settings.DisplayAdvancedDetails;   //if advanced details are not shown make the description shorter
                 // Rebuilt on every read, so it follows the current UI culture and setting.
-                return _solverProblem.GetDescription(_applicationContext.PackageManagerModel.PackageManager, shortCut, CultureInfo.CurrentUICulture, ((relation, _) =>
+                return _solverProblem.GetDescription(_applicationContext.PackageManagerModel.PackageManager, shortCut, CultureInfo.CurrentUICulture, (relation, _) =>
                 {
                     return PackageMetadataViewModel.GetStringForRelationDependencyComponents(relation.Components, _applicationContext);
-                }
-                    ));
+                });
             }
         }
 
